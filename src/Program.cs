@@ -61,7 +61,9 @@ namespace LocaSpeech
             Application.SetCompatibleTextRenderingDefault(false);
             // DPI mode is set before the screen size is read, so the bounds are in system-DPI
             // pixels.
+#if NET
             Application.SetHighDpiMode(HighDpiMode.SystemAware);
+#endif
             // 画面サイズ情報の取得 
             PixelCnt_H = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height;
             PixelCnt_W = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width;
@@ -141,10 +143,10 @@ namespace LocaSpeech
                 return;
             }
 
-            // ExePath keeps its trailing backslash, so folder names are appended to it without a
-            // separator.
+            // ExePath keeps its trailing directory separator (a backslash on Windows), so folder
+            // names are appended to it without a separator.
             ExePath = 
-                System.Windows.Forms.Application.ExecutablePath.Substring(0, System.Windows.Forms.Application.ExecutablePath.LastIndexOf("\\") + 1);
+                System.Windows.Forms.Application.ExecutablePath.Substring(0, System.Windows.Forms.Application.ExecutablePath.LastIndexOf(Path.DirectorySeparatorChar) + 1);
             settingFilePath = ExePath + "各種ファイル";
             
             CorrectTablePath = settingFilePath + "\\補正テーブル";
