@@ -31,10 +31,100 @@ namespace LocaSpeech
         public enum Rec_ONOFF_HotKey_Type { Ctrl_Alt_Win, Ctrl_Shift_Win }
         public static Rec_ONOFF_HotKey_Type mRec_ONOFF_HotKey_Type = Rec_ONOFF_HotKey_Type.Ctrl_Alt_Win;
 
+        /// <summary>
+        /// The .tsv files listed in comboBox1, correction tables first, then voice command tables.
+        /// </summary>
+        List<string> tableFiles = new();
+        Output_InputTsv tsv;
+
         public Form1()
         {
             InitializeComponent();
             this.Text = "ItumoVoice " + Program.soft_version;
+            loadSound();
+            tableFiles.AddRange(Directory.GetFiles(Program.CorrectTablePath, "*.tsv"));
+            tableFiles.AddRange(Directory.GetFiles(Program.VoiceCmdPath, "*.tsv"));
+            foreach (string f in tableFiles)
+            {
+                comboBox1.Items.Add(Path.GetFileName(f));
+            }
+        }
+
+        /// <summary>
+        /// Loads the sounds that announce speech recognition going ON and going OFF. Both must
+        /// load, or Form9 keeps the sound notice (checkBox3) disabled.
+        /// </summary>
+        void loadSound()
+        {
+            try
+            {
+                new System.Media.SoundPlayer(Program.Path_Sound + "\\音声認識ON.wav").Load();
+                new System.Media.SoundPlayer(Program.Path_Sound + "\\音声認識OFF.wav").Load();
+                loadSound_successed = true;
+            }
+            catch
+            {
+                loadSound_successed = false;
+            }
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            // Form9 clears form9_opend when it closes, so no second one opens while it is shown.
+            if (form9_opend == false)
+            {
+                form9_opend = true;
+                Form9 f9 = new Form9();
+                f9.StartPosition = FormStartPosition.Manual;
+                f9.Location = new Point(this.Right, this.Top);
+                f9.Show();
+            }
+        }
+
+        /// <summary>
+        /// Loads the chosen file into an emptied grid: a voice command table has 4 columns, a
+        /// correction table 3.
+        /// </summary>
+        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            string fname = tableFiles[comboBox1.SelectedIndex];
+            bool voiceCmd = fname.StartsWith(Program.VoiceCmdPath);
+            dataGridView1.Rows.Clear();
+            dataGridView1.Columns.Clear();
+            string[] headers = voiceCmd ? new[] { "音声コマンド", "操作", "操作の内容", "メモ" } : new[] { "認識結果", "補正後", "メモ" };
+            foreach (string h in headers)
+            {
+                dataGridView1.Columns.Add(h, h);
+            }
+            tsv = new Output_InputTsv(dataGridView1, fname);
+            if (voiceCmd)
+            {
+                tsv.inputTsv2();
+            }
+            else
+            {
+                tsv.inputTsv();
+            }
+            button3.Enabled = voiceCmd;
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            tsv?.outputTsv();
+        }
+
+        /// <summary>
+        /// Appends the selected rows of a voice command table to the file chosen in the dialog.
+        /// </summary>
+        private void button3_Click(object sender, EventArgs e)
+        {
+            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                if (!new Output_InputTsv(dataGridView1, saveFileDialog1.FileName).exportTsv2())
+                {
+                    new Form7("エクスポートできませんでした。").ShowDialog();
+                }
+            }
         }
     }
 }
