@@ -76,7 +76,8 @@ namespace LocaSpeech
                 form9_opend = true;
                 Form9 f9 = new Form9();
                 f9.StartPosition = FormStartPosition.Manual;
-                f9.Location = new Point(this.Right, this.Top);
+                // Right of the main window, moved left as far as the screen needs.
+                f9.Location = new Point(Math.Max(0, Math.Min(this.Right, Screen.FromControl(this).WorkingArea.Right - f9.Width)), this.Top);
                 f9.Show();
             }
         }

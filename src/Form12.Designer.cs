@@ -35,11 +35,9 @@ namespace LocaSpeech
             // 
             // label1
             // 
-            label1.AutoSize = true;
             label1.Location = new Point(20, 20);
-            label1.MaximumSize = new Size(440, 0);
             label1.Name = "label1";
-            label1.Size = new Size(440, 60);
+            label1.Size = new Size(440, 70);
             label1.TabIndex = 2;
             label1.Text = "以前のバージョンの設定ファイルが見つかりましたが、補正テーブルなどの設定ファイルがありません。\r\nこのまま起動する場合は「OK」を、起動しない場合は「キャンセル」を押して下さい。";
             // 

@@ -34,11 +34,9 @@ namespace LocaSpeech
             // 
             // label1
             // 
-            label1.AutoSize = true;
             label1.Location = new Point(20, 20);
-            label1.MaximumSize = new Size(440, 0);
             label1.Name = "label1";
-            label1.Size = new Size(0, 15);
+            label1.Size = new Size(440, 70);
             label1.TabIndex = 1;
             // 
             // button1
