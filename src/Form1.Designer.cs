@@ -51,6 +51,7 @@ namespace LocaSpeech
             // 
             comboBox1.DropDownStyle = ComboBoxStyle.DropDownList;
             comboBox1.FormattingEnabled = true;
+            comboBox1.ItemHeight = 20;
             comboBox1.Location = new Point(130, 16);
             comboBox1.Name = "comboBox1";
             comboBox1.Size = new Size(250, 23);

@@ -90,6 +90,7 @@ namespace LocaSpeech
         {
             string fname = tableFiles[comboBox1.SelectedIndex];
             bool voiceCmd = fname.StartsWith(Program.VoiceCmdPath);
+            dataGridView1.Rows.Clear();
             dataGridView1.Columns.Clear();
             string[] headers = voiceCmd ? new[] { "音声コマンド", "操作", "操作の内容", "メモ" } : new[] { "認識結果", "補正後", "メモ" };
             foreach (string h in headers)

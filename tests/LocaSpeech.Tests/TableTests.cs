@@ -43,7 +43,7 @@ namespace LocaSpeech.Tests
         public void ATableLoadsRowByRowAndAShortLineBecomesTheUnreadableRow()
         {
             File.WriteAllText(correctTable, "a\tb\tc\t\nshort\n");
-            File.WriteAllText(voiceCmdTable, "a\tb\tc\td\t\n");
+            File.WriteAllText(voiceCmdTable, "a\tb\tc\td\t\ne\tf\tg\th\t\ni\tj\tk\tl\t\n");
             var grid = Choose(correctTable);
             Assert.Equal(3, grid.RowCount);
             Assert.Equal(new[] { "a", "b", "c" }, Cells(grid.Rows[0]));
@@ -51,9 +51,13 @@ namespace LocaSpeech.Tests
             Assert.Equal(new[] { "1", "2" }, new[] { grid.Rows[0].HeaderCell.Value, grid.Rows[1].HeaderCell.Value });
             Assert.True(grid.Rows[2].IsNewRow);
 
+            // A click into the new row before the next table must not cost that table a row.
+            grid.CurrentCell = grid.Rows[2].Cells[0];
             Choose(voiceCmdTable);
-            Assert.Equal(2, grid.RowCount);
+            Assert.Equal(4, grid.RowCount);
             Assert.Equal(new[] { "a", "b", "c", "d" }, Cells(grid.Rows[0]));
+            Assert.Equal(new[] { "i", "j", "k", "l" }, Cells(grid.Rows[2]));
+            Assert.True(grid.Rows[3].IsNewRow);
         }
 
         [Fact]
