@@ -339,8 +339,9 @@ namespace LocaSpeech
             //V2.0.1 ↓
             if (!File.Exists(settingFilePath+"\\ShtCut.txt"))    //本プログラム動作中における"ShtCut.txt"内容確認は３件のみ
             {
-                // The shortcut is created only when ShtCut.txt is missing. A record with any
-                // content suppresses creation, even if the desktop link was deleted.
+                // The shortcut is created when ShtCut.txt is missing or records another name. A
+                // record of the current name, or an empty one, suppresses creation, even if the
+                // desktop link was deleted.
                 shtcut_exist = false;
             }
             else
@@ -360,10 +361,11 @@ namespace LocaSpeech
                             //---------------ShtCut.txtに記録がある場合のみ　かつExeName名を確認して記録と異なる場合は"ShtCut.txt"内名称変更後　新規にショートカットを作る----
                             //----------------------------　記録がない場合はDocment内　nameのショートカットはあっても以下find_name後は新規作成しないままである点に注意-0
                             shtcut_exist = true;
-                            // A different recorded name only rewrites the record here. No new
-                            // shortcut is made, because shtcut_exist is already true.
+                            // A different recorded name rewrites the record and makes a new
+                            // shortcut below.
                             if (str2 != ExeName)
                             {
+                                shtcut_exist = false;
                                 StreamWriter sw1 = new StreamWriter(settingFilePath + "\\ShtCut.txt");            //exeの名称変更に伴うif文
                                 // As above, the extra arguments are format arguments. ExeName is
                                 // written as a format string, so it must never contain braces.

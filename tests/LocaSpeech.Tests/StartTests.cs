@@ -99,7 +99,7 @@ namespace LocaSpeech.Tests
         }
 
         [Fact]
-        public void TheShortcutIsMadeWithoutARecordAndAnotherRecordedNameIsRewritten()
+        public void TheShortcutIsMadeWithoutARecordOrWithAnotherRecordedName()
         {
             var app = new AppCopy();
             Directory.CreateDirectory(app.Home + "/Desktop");
@@ -116,10 +116,10 @@ namespace LocaSpeech.Tests
             using (var run = new ProgramRun(renamed))
             {
                 AcceptLicence(run);
-                run.WaitFor(MainWindow);
+                run.WaitFor(ShortcutFailed);
             }
             Assert.Equal("ItumoVoice", File.ReadAllText(renamed.Dir + "/各種ファイル/ShtCut.txt"));
-            Assert.False(File.Exists(renamed.Home + "/Desktop/ItumoVoice.lnk"));
+            Assert.True(File.Exists(renamed.Home + "/Desktop/ItumoVoice.lnk"));
         }
     }
 }
