@@ -357,32 +357,32 @@ namespace LocaSpeech
             // 5 minutes, matching the comboBox4 labels.
             if (Form1.TimeOut_RecAutoStop == 1200)
             {
-                comboBox4.SelectedIndex = 0;
+                comboBox4.SelectedIndex = Index_AutoStop_Timer_20min;
             }
             else if (Form1.TimeOut_RecAutoStop == 600)
             {
-                comboBox4.SelectedIndex = 1;
+                comboBox4.SelectedIndex = Index_AutoStop_Timer_10min;
             }
             else if (Form1.TimeOut_RecAutoStop == 300)
             {
-                comboBox4.SelectedIndex = 2;
+                comboBox4.SelectedIndex = Index_AutoStop_Timer_5min;
             }
             else if (Form1.TimeOut_RecAutoStop == 60)
             {
-                comboBox4.SelectedIndex = 3;
+                comboBox4.SelectedIndex = Index_AutoStop_Timer_1min;
             }
             else if (Form1.TimeOut_RecAutoStop == 30)
             {
-                comboBox4.SelectedIndex = 4;
+                comboBox4.SelectedIndex = Index_AutoStop_Timer_30sec;
             }
             else if (Form1.TimeOut_RecAutoStop == 15)
             {
-                comboBox4.SelectedIndex = 5;
+                comboBox4.SelectedIndex = Index_AutoStop_Timer_15sec;
             }
             else
             {
                 // Any other timeout shows as 5 minutes, but Form1 keeps its original value.
-                comboBox4.SelectedIndex = 2;
+                comboBox4.SelectedIndex = Index_AutoStop_Timer_5min;
             }
             
             // comboBox5 and label6 are hidden in the designer, but the value is still loaded here
@@ -417,23 +417,23 @@ namespace LocaSpeech
 
             if (Form1.mDeleteInpuTxt_fromKeyboard_Type == Form1.DeleteInputTxt_fromKeyboard_Type.none)
             {
-                comboBox7.SelectedIndex = 0;
+                comboBox7.SelectedIndex = Index_DeleteKeyType_none;
             }
             else if (Form1.mDeleteInpuTxt_fromKeyboard_Type == Form1.DeleteInputTxt_fromKeyboard_Type.ctrl_alt_win)
             {
-                comboBox7.SelectedIndex = 1;
+                comboBox7.SelectedIndex = Index_DeleteKeyType_ctrl_alt_win;
             }
             else if (Form1.mDeleteInpuTxt_fromKeyboard_Type == Form1.DeleteInputTxt_fromKeyboard_Type.ctrl_shift_win)
             {
-                comboBox7.SelectedIndex = 2;
+                comboBox7.SelectedIndex = Index_DeleteKeyType_ctrl_shift_win;
             }
             else if (Form1.mDeleteInpuTxt_fromKeyboard_Type == Form1.DeleteInputTxt_fromKeyboard_Type.shift_win)
             {
-                comboBox7.SelectedIndex = 3;
+                comboBox7.SelectedIndex = Index_DeleteKeyType_shift_win;
             }
             else
             {
-                comboBox7.SelectedIndex = 0;
+                comboBox7.SelectedIndex = Index_DeleteKeyType_none;
             }
             // Recorded after the selection above, so the first rejected choice in comboBox7 has an
             // index to return to.
@@ -497,27 +497,27 @@ namespace LocaSpeech
         {
             if (UpdateOK == true)
             {
-                if (comboBox4.SelectedIndex == 0)
+                if (comboBox4.SelectedIndex == Index_AutoStop_Timer_20min)
                 {
                     Form1.TimeOut_RecAutoStop = 60 * 20;
                 }
-                else if (comboBox4.SelectedIndex == 1)
+                else if (comboBox4.SelectedIndex == Index_AutoStop_Timer_10min)
                 {
                     Form1.TimeOut_RecAutoStop = 60 * 10;
                 }
-                else if (comboBox4.SelectedIndex == 2)
+                else if (comboBox4.SelectedIndex == Index_AutoStop_Timer_5min)
                 {
                     Form1.TimeOut_RecAutoStop = 60 * 5;
                 }
-                else if (comboBox4.SelectedIndex == 3)
+                else if (comboBox4.SelectedIndex == Index_AutoStop_Timer_1min)
                 {
                     Form1.TimeOut_RecAutoStop = 60;
                 }
-                else if (comboBox4.SelectedIndex == 4)
+                else if (comboBox4.SelectedIndex == Index_AutoStop_Timer_30sec)
                 {
                     Form1.TimeOut_RecAutoStop = 30;
                 }
-                else if (comboBox4.SelectedIndex == 5)
+                else if (comboBox4.SelectedIndex == Index_AutoStop_Timer_15sec)
                 {
                     Form1.TimeOut_RecAutoStop = 15;
                 }
@@ -578,7 +578,7 @@ namespace LocaSpeech
         {
             if (UpdateOK == true)
             {
-                if ( (Form1.mRec_ONOFF_HotKey_Type == Form1.Rec_ONOFF_HotKey_Type.Ctrl_Alt_Win && comboBox7.SelectedIndex == 1) || (Form1.mRec_ONOFF_HotKey_Type == Form1.Rec_ONOFF_HotKey_Type.Ctrl_Shift_Win && comboBox7.SelectedIndex == 2))
+                if ( (Form1.mRec_ONOFF_HotKey_Type == Form1.Rec_ONOFF_HotKey_Type.Ctrl_Alt_Win && comboBox7.SelectedIndex == Index_DeleteKeyType_ctrl_alt_win) || (Form1.mRec_ONOFF_HotKey_Type == Form1.Rec_ONOFF_HotKey_Type.Ctrl_Shift_Win && comboBox7.SelectedIndex == Index_DeleteKeyType_ctrl_shift_win))
                 {
                     // Shown modally, so the selection is undone only after the user closes the
                     // message.
@@ -599,19 +599,19 @@ namespace LocaSpeech
 
                 // Reads SelectedIndex again rather than the value that raised the event, so a
                 // reverted choice stores the restored key type.
-                if (comboBox7.SelectedIndex == 0)
+                if (comboBox7.SelectedIndex == Index_DeleteKeyType_none)
                 {
                     Form1.mDeleteInpuTxt_fromKeyboard_Type = Form1.DeleteInputTxt_fromKeyboard_Type.none;
                 }
-                else if (comboBox7.SelectedIndex == 1)
+                else if (comboBox7.SelectedIndex == Index_DeleteKeyType_ctrl_alt_win)
                 {
                     Form1.mDeleteInpuTxt_fromKeyboard_Type = Form1.DeleteInputTxt_fromKeyboard_Type.ctrl_alt_win;
                 }
-                else if (comboBox7.SelectedIndex == 2)
+                else if (comboBox7.SelectedIndex == Index_DeleteKeyType_ctrl_shift_win)
                 {
                     Form1.mDeleteInpuTxt_fromKeyboard_Type = Form1.DeleteInputTxt_fromKeyboard_Type.ctrl_shift_win;
                 }
-                else if (comboBox7.SelectedIndex == 3)
+                else if (comboBox7.SelectedIndex == Index_DeleteKeyType_shift_win)
                 {
                     Form1.mDeleteInpuTxt_fromKeyboard_Type = Form1.DeleteInputTxt_fromKeyboard_Type.shift_win;
                 }
