@@ -34,37 +34,35 @@ namespace LocaSpeech
             button1.Width= Convert.ToInt32(button1.Width * Program.WindowSize_Ratio2);
             // Font sizes are given in pixels with charset 128 so the scaled size is used as it
             // stands.
-            button1.Font = new Font("Meiryo UI", (float)(button1.Font.Size * Program.WindowSize_Ratio2), FontStyle.Regular, GraphicsUnit.Pixel, 128);
+            button1.Font = new Font("Meiryo UI", button1.Font.Size * Program.WindowSize_Ratio2, FontStyle.Regular, GraphicsUnit.Pixel, 128);
 
             button2.Left = Convert.ToInt32(button2.Left * Program.WindowSize_Ratio2);
             button2.Top = Convert.ToInt32(button2.Top * Program.WindowSize_Ratio2);
             button2.Height = Convert.ToInt32(button2.Height * Program.WindowSize_Ratio2);
             button2.Width = Convert.ToInt32(button2.Width * Program.WindowSize_Ratio2);
-            button2.Font = new Font("Meiryo UI", (float)(button2.Font.Size * Program.WindowSize_Ratio2), FontStyle.Regular, GraphicsUnit.Pixel, 128);
+            button2.Font = new Font("Meiryo UI", button2.Font.Size * Program.WindowSize_Ratio2, FontStyle.Regular, GraphicsUnit.Pixel, 128);
 
             label1.Left = Convert.ToInt32(label1.Left * Program.WindowSize_Ratio2);
             label1.Top = Convert.ToInt32(label1.Top * Program.WindowSize_Ratio2);
             label1.Height = Convert.ToInt32(label1.Height * Program.WindowSize_Ratio2);
             label1.Width = Convert.ToInt32(label1.Width * Program.WindowSize_Ratio2);
-            label1.Font = new Font("Meiryo UI", (float)(label1.Font.Size * Program.WindowSize_Ratio2), FontStyle.Regular, GraphicsUnit.Pixel, 128);
+            label1.Font = new Font("Meiryo UI", label1.Font.Size * Program.WindowSize_Ratio2, FontStyle.Regular, GraphicsUnit.Pixel, 128);
 
             textBox1.Left = Convert.ToInt32(textBox1.Left * Program.WindowSize_Ratio2);
             textBox1.Top = Convert.ToInt32(textBox1.Top * Program.WindowSize_Ratio2);
             textBox1.Height = Convert.ToInt32(textBox1.Height * Program.WindowSize_Ratio2);
             textBox1.Width = Convert.ToInt32(textBox1.Width * Program.WindowSize_Ratio2);
-            textBox1.Font = new Font("Meiryo UI", (float)(textBox1.Font.Size * Program.WindowSize_Ratio2), FontStyle.Regular, GraphicsUnit.Pixel, 128);
+            textBox1.Font = new Font("Meiryo UI", textBox1.Font.Size * Program.WindowSize_Ratio2, FontStyle.Regular, GraphicsUnit.Pixel, 128);
 
             checkBox1.Left = Convert.ToInt32(checkBox1.Left * Program.WindowSize_Ratio2);
             checkBox1.Top = Convert.ToInt32(checkBox1.Top * Program.WindowSize_Ratio2);
             checkBox1.Height = Convert.ToInt32(checkBox1.Height * Program.WindowSize_Ratio2);
             checkBox1.Width = Convert.ToInt32(checkBox1.Width * Program.WindowSize_Ratio2);
-            checkBox1.Font = new Font("Meiryo UI", (float)(checkBox1.Font.Size * Program.WindowSize_Ratio2), FontStyle.Regular, GraphicsUnit.Pixel, 128);
+            checkBox1.Font = new Font("Meiryo UI", checkBox1.Font.Size * Program.WindowSize_Ratio2, FontStyle.Regular, GraphicsUnit.Pixel, 128);
 
             // The client height ends 30 scaled pixels below button1. At ratio 1 that is 502 + 30 +
             // 30 = 562.
-            Size tmpoafsize = new(this.Width - 16, button1.Top + button1.Height + (Convert.ToInt32(30f* Program.WindowSize_Ratio2)));
-
-            ClientSize = tmpoafsize;
+            ClientSize = new Size(this.Width - 16, button1.Top + button1.Height + Convert.ToInt32(30f * Program.WindowSize_Ratio2));
 
             // This must run after ClientSize is set, so the scaled layout becomes the smallest
             // size the window can shrink to.

@@ -115,109 +115,109 @@ namespace LocaSpeech
             // and the new font stays in pixels. A 12 px font at a ratio of 1.5 becomes 18 px.
             // Labels and check boxes have AutoSize on, so the font set last can resize them again
             // after the scaled Height and Width.
-            label1.Font = new Font("Meiryo UI", (float)(label1.Font.Size * Program.WindowSize_Ratio2), FontStyle.Regular, GraphicsUnit.Pixel, 128);
+            label1.Font = new Font("Meiryo UI", label1.Font.Size * Program.WindowSize_Ratio2, FontStyle.Regular, GraphicsUnit.Pixel, 128);
 
             label2.Left = Convert.ToInt32(label2.Left * Program.WindowSize_Ratio2);
             label2.Top = Convert.ToInt32(label2.Top * Program.WindowSize_Ratio2);
             label2.Height = Convert.ToInt32(label2.Height * Program.WindowSize_Ratio2);
             label2.Width = Convert.ToInt32(label2.Width * Program.WindowSize_Ratio2);
-            label2.Font = new Font("Meiryo UI", (float)(label2.Font.Size * Program.WindowSize_Ratio2), FontStyle.Regular, GraphicsUnit.Pixel, 128);
+            label2.Font = new Font("Meiryo UI", label2.Font.Size * Program.WindowSize_Ratio2, FontStyle.Regular, GraphicsUnit.Pixel, 128);
 
             label3.Left = Convert.ToInt32(label3.Left * Program.WindowSize_Ratio2);
             label3.Top = Convert.ToInt32(label3.Top * Program.WindowSize_Ratio2);
             label3.Height = Convert.ToInt32(label3.Height * Program.WindowSize_Ratio2);
             label3.Width = Convert.ToInt32(label3.Width * Program.WindowSize_Ratio2);
-            label3.Font = new Font("Meiryo UI", (float)(label3.Font.Size * Program.WindowSize_Ratio2), FontStyle.Regular, GraphicsUnit.Pixel, 128);
+            label3.Font = new Font("Meiryo UI", label3.Font.Size * Program.WindowSize_Ratio2, FontStyle.Regular, GraphicsUnit.Pixel, 128);
 
             label4.Left = Convert.ToInt32(label4.Left * Program.WindowSize_Ratio2);
             label4.Top = Convert.ToInt32(label4.Top * Program.WindowSize_Ratio2);
             label4.Height = Convert.ToInt32(label4.Height * Program.WindowSize_Ratio2);
             label4.Width = Convert.ToInt32(label4.Width * Program.WindowSize_Ratio2);
-            label4.Font = new Font("Meiryo UI", (float)(label4.Font.Size * Program.WindowSize_Ratio2), FontStyle.Regular, GraphicsUnit.Pixel, 128);
+            label4.Font = new Font("Meiryo UI", label4.Font.Size * Program.WindowSize_Ratio2, FontStyle.Regular, GraphicsUnit.Pixel, 128);
 
             label5.Left = Convert.ToInt32(label5.Left * Program.WindowSize_Ratio2);
             label5.Top = Convert.ToInt32(label5.Top * Program.WindowSize_Ratio2);
             label5.Height = Convert.ToInt32(label5.Height * Program.WindowSize_Ratio2);
             label5.Width = Convert.ToInt32(label5.Width * Program.WindowSize_Ratio2);
-            label5.Font = new Font("Meiryo UI", (float)(label5.Font.Size * Program.WindowSize_Ratio2), FontStyle.Regular, GraphicsUnit.Pixel, 128);
+            label5.Font = new Font("Meiryo UI", label5.Font.Size * Program.WindowSize_Ratio2, FontStyle.Regular, GraphicsUnit.Pixel, 128);
             
             label6.Left = Convert.ToInt32(label6.Left * Program.WindowSize_Ratio2);
             label6.Top = Convert.ToInt32(label6.Top * Program.WindowSize_Ratio2);
             label6.Height = Convert.ToInt32(label6.Height * Program.WindowSize_Ratio2);
             label6.Width = Convert.ToInt32(label6.Width * Program.WindowSize_Ratio2);
-            label6.Font = new Font("Meiryo UI", (float)(label6.Font.Size * Program.WindowSize_Ratio2), FontStyle.Regular, GraphicsUnit.Pixel, 128);
+            label6.Font = new Font("Meiryo UI", label6.Font.Size * Program.WindowSize_Ratio2, FontStyle.Regular, GraphicsUnit.Pixel, 128);
 
             label7.Left = Convert.ToInt32(label7.Left * Program.WindowSize_Ratio2);
             label7.Top = Convert.ToInt32(label7.Top * Program.WindowSize_Ratio2);
             label7.Height = Convert.ToInt32(label7.Height * Program.WindowSize_Ratio2);
             label7.Width = Convert.ToInt32(label7.Width * Program.WindowSize_Ratio2);
-            label7.Font = new Font("Meiryo UI", (float)(label7.Font.Size * Program.WindowSize_Ratio2), FontStyle.Regular, GraphicsUnit.Pixel, 128);
+            label7.Font = new Font("Meiryo UI", label7.Font.Size * Program.WindowSize_Ratio2, FontStyle.Regular, GraphicsUnit.Pixel, 128);
 
             label8.Left = Convert.ToInt32(label8.Left * Program.WindowSize_Ratio2);
             label8.Top = Convert.ToInt32(label8.Top * Program.WindowSize_Ratio2);
             label8.Height = Convert.ToInt32(label8.Height * Program.WindowSize_Ratio2);
             label8.Width = Convert.ToInt32(label8.Width * Program.WindowSize_Ratio2);
-            label8.Font = new Font("Meiryo UI", (float)(label8.Font.Size * Program.WindowSize_Ratio2), FontStyle.Regular, GraphicsUnit.Pixel, 128);
+            label8.Font = new Font("Meiryo UI", label8.Font.Size * Program.WindowSize_Ratio2, FontStyle.Regular, GraphicsUnit.Pixel, 128);
 
             comboBox1.Left = Convert.ToInt32(comboBox1.Left * Program.WindowSize_Ratio2);
             comboBox1.Top = Convert.ToInt32(comboBox1.Top * Program.WindowSize_Ratio2);
             comboBox1.Height = Convert.ToInt32(comboBox1.Height * Program.WindowSize_Ratio2);
             comboBox1.Width = Convert.ToInt32(comboBox1.Width * Program.WindowSize_Ratio2);
-            comboBox1.Font = new Font("Meiryo UI", (float)(comboBox1.Font.Size * Program.WindowSize_Ratio2), FontStyle.Regular, GraphicsUnit.Pixel, 128);
+            comboBox1.Font = new Font("Meiryo UI", comboBox1.Font.Size * Program.WindowSize_Ratio2, FontStyle.Regular, GraphicsUnit.Pixel, 128);
 
             comboBox2.Left = Convert.ToInt32(comboBox2.Left * Program.WindowSize_Ratio2);
             comboBox2.Top = Convert.ToInt32(comboBox2.Top * Program.WindowSize_Ratio2);
             comboBox2.Height = Convert.ToInt32(comboBox2.Height * Program.WindowSize_Ratio2);
             comboBox2.Width = Convert.ToInt32(comboBox2.Width * Program.WindowSize_Ratio2);
-            comboBox2.Font = new Font("Meiryo UI", (float)(comboBox2.Font.Size * Program.WindowSize_Ratio2), FontStyle.Regular, GraphicsUnit.Pixel, 128);
+            comboBox2.Font = new Font("Meiryo UI", comboBox2.Font.Size * Program.WindowSize_Ratio2, FontStyle.Regular, GraphicsUnit.Pixel, 128);
             
             comboBox3.Left = Convert.ToInt32(comboBox3.Left * Program.WindowSize_Ratio2);
             comboBox3.Top = Convert.ToInt32(comboBox3.Top * Program.WindowSize_Ratio2);
             comboBox3.Height = Convert.ToInt32(comboBox3.Height * Program.WindowSize_Ratio2);
             comboBox3.Width = Convert.ToInt32(comboBox3.Width * Program.WindowSize_Ratio2);
-            comboBox3.Font = new Font("Meiryo UI", (float)(comboBox3.Font.Size * Program.WindowSize_Ratio2), FontStyle.Regular, GraphicsUnit.Pixel, 128);
+            comboBox3.Font = new Font("Meiryo UI", comboBox3.Font.Size * Program.WindowSize_Ratio2, FontStyle.Regular, GraphicsUnit.Pixel, 128);
 
             comboBox4.Left = Convert.ToInt32(comboBox4.Left * Program.WindowSize_Ratio2);
             comboBox4.Top = Convert.ToInt32(comboBox4.Top * Program.WindowSize_Ratio2);
             comboBox4.Height = Convert.ToInt32(comboBox4.Height * Program.WindowSize_Ratio2);
             comboBox4.Width = Convert.ToInt32(comboBox4.Width * Program.WindowSize_Ratio2);
-            comboBox4.Font = new Font("Meiryo UI", (float)(comboBox4.Font.Size * Program.WindowSize_Ratio2), FontStyle.Regular, GraphicsUnit.Pixel, 128);
+            comboBox4.Font = new Font("Meiryo UI", comboBox4.Font.Size * Program.WindowSize_Ratio2, FontStyle.Regular, GraphicsUnit.Pixel, 128);
 
             comboBox5.Left = Convert.ToInt32(comboBox5.Left * Program.WindowSize_Ratio2);
             comboBox5.Top = Convert.ToInt32(comboBox5.Top * Program.WindowSize_Ratio2);
             comboBox5.Height = Convert.ToInt32(comboBox5.Height * Program.WindowSize_Ratio2);
             comboBox5.Width = Convert.ToInt32(comboBox5.Width * Program.WindowSize_Ratio2);
-            comboBox5.Font = new Font("Meiryo UI", (float)(comboBox5.Font.Size * Program.WindowSize_Ratio2), FontStyle.Regular, GraphicsUnit.Pixel, 128);
+            comboBox5.Font = new Font("Meiryo UI", comboBox5.Font.Size * Program.WindowSize_Ratio2, FontStyle.Regular, GraphicsUnit.Pixel, 128);
 
             comboBox6.Left = Convert.ToInt32(comboBox6.Left * Program.WindowSize_Ratio2);
             comboBox6.Top = Convert.ToInt32(comboBox6.Top * Program.WindowSize_Ratio2);
             comboBox6.Height = Convert.ToInt32(comboBox6.Height * Program.WindowSize_Ratio2);
             comboBox6.Width = Convert.ToInt32(comboBox6.Width * Program.WindowSize_Ratio2);
-            comboBox6.Font = new Font("Meiryo UI", (float)(comboBox6.Font.Size * Program.WindowSize_Ratio2), FontStyle.Regular, GraphicsUnit.Pixel, 128);
+            comboBox6.Font = new Font("Meiryo UI", comboBox6.Font.Size * Program.WindowSize_Ratio2, FontStyle.Regular, GraphicsUnit.Pixel, 128);
 
             comboBox7.Left = Convert.ToInt32(comboBox7.Left * Program.WindowSize_Ratio2);
             comboBox7.Top = Convert.ToInt32(comboBox7.Top * Program.WindowSize_Ratio2);
             comboBox7.Height = Convert.ToInt32(comboBox7.Height * Program.WindowSize_Ratio2);
             comboBox7.Width = Convert.ToInt32(comboBox7.Width * Program.WindowSize_Ratio2);
-            comboBox7.Font = new Font("Meiryo UI", (float)(comboBox7.Font.Size * Program.WindowSize_Ratio2), FontStyle.Regular, GraphicsUnit.Pixel, 128);
+            comboBox7.Font = new Font("Meiryo UI", comboBox7.Font.Size * Program.WindowSize_Ratio2, FontStyle.Regular, GraphicsUnit.Pixel, 128);
 
             checkBox1.Left = Convert.ToInt32(checkBox1.Left * Program.WindowSize_Ratio2);
             checkBox1.Top = Convert.ToInt32(checkBox1.Top * Program.WindowSize_Ratio2);
             checkBox1.Height = Convert.ToInt32(checkBox1.Height * Program.WindowSize_Ratio2);
             checkBox1.Width = Convert.ToInt32(checkBox1.Width * Program.WindowSize_Ratio2);
-            checkBox1.Font = new Font("Meiryo UI", (float)(checkBox1.Font.Size * Program.WindowSize_Ratio2), FontStyle.Regular, GraphicsUnit.Pixel, 128);
+            checkBox1.Font = new Font("Meiryo UI", checkBox1.Font.Size * Program.WindowSize_Ratio2, FontStyle.Regular, GraphicsUnit.Pixel, 128);
 
             checkBox2.Left = Convert.ToInt32(checkBox2.Left * Program.WindowSize_Ratio2);
             checkBox2.Top = Convert.ToInt32(checkBox2.Top * Program.WindowSize_Ratio2);
             checkBox2.Height = Convert.ToInt32(checkBox2.Height * Program.WindowSize_Ratio2);
             checkBox2.Width = Convert.ToInt32(checkBox2.Width * Program.WindowSize_Ratio2);
-            checkBox2.Font = new Font("Meiryo UI", (float)(checkBox2.Font.Size * Program.WindowSize_Ratio2), FontStyle.Regular, GraphicsUnit.Pixel, 128);
+            checkBox2.Font = new Font("Meiryo UI", checkBox2.Font.Size * Program.WindowSize_Ratio2, FontStyle.Regular, GraphicsUnit.Pixel, 128);
 
             checkBox3.Left = Convert.ToInt32(checkBox3.Left * Program.WindowSize_Ratio2);
             checkBox3.Top = Convert.ToInt32(checkBox3.Top * Program.WindowSize_Ratio2);
             checkBox3.Height = Convert.ToInt32(checkBox3.Height * Program.WindowSize_Ratio2);
             checkBox3.Width = Convert.ToInt32(checkBox3.Width * Program.WindowSize_Ratio2);
-            checkBox3.Font = new Font("Meiryo UI", (float)(checkBox3.Font.Size * Program.WindowSize_Ratio2), FontStyle.Regular, GraphicsUnit.Pixel, 128);
+            checkBox3.Font = new Font("Meiryo UI", checkBox3.Font.Size * Program.WindowSize_Ratio2, FontStyle.Regular, GraphicsUnit.Pixel, 128);
         }
 
         /// <summary>
